@@ -1,0 +1,55 @@
+using UnityEngine;
+
+public class ArrowC2 : MonoBehaviour {
+	public GameObject UpOption;
+	public GameObject DownOption;
+	public GameObject LeftOption;
+	public GameObject RightOption;
+	public GameObject ExtraOption;
+	
+	void Start () {
+		Screen.showCursor = false;
+	}
+	void Update () {
+		// R returns to scene 57 while held.
+		if (Input.GetKey (KeyCode.R)) {
+			Application.LoadLevel(57);
+		}
+		// Down or S moves from LeftOption to RightOption, and Up or W moves back to DownOption.
+		// UpOption is never touched.
+		if(Input.GetKeyDown (KeyCode.DownArrow))
+		{
+			RightOption.SetActive(true);
+			LeftOption.SetActive(false);		
+		}
+		if(Input.GetKeyDown (KeyCode.S))
+		{
+			RightOption.SetActive(true);
+			LeftOption.SetActive(false);		
+		}	
+		if(Input.GetKeyDown (KeyCode.UpArrow))
+		{
+			DownOption.SetActive(true);
+			LeftOption.SetActive(false);		
+		}
+		if(Input.GetKeyDown (KeyCode.W))
+		{
+			DownOption.SetActive(true);
+			LeftOption.SetActive(false);		
+		}		
+		
+		// Enter, E and Space all load scene 56.
+		if(Input.GetKeyDown (KeyCode.Return))
+		{
+			Application.LoadLevel(56);		
+		}	
+		if(Input.GetKeyDown (KeyCode.E))
+		{
+			Application.LoadLevel(56);		
+		}	
+		if(Input.GetKeyDown (KeyCode.Space))
+		{
+			Application.LoadLevel(56);		
+		}	
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class father2 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		Screen.showCursor = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(Input.GetKey(KeyCode.R)){
+			Application.LoadLevel(55);
+		}
+
+		if(Input.GetKey(KeyCode.E)){
+			Application.LoadLevel(55);
+		}
+	}
+}
