@@ -34,7 +34,7 @@ public class player : MonoBehaviour {
 	void Start () {
 		Screen.showCursor = false;
 		anim = GetComponent<Animator>();
-		// The clip is loaded here but nothing in this class plays it.
+		// The win clip, played by the last switch.
 		son1 = (AudioSource)gameObject.AddComponent("AudioSource");
 		AudioClip new_son1 = (AudioClip)Resources.Load("Breeder Win 5");
 		son1.clip = new_son1;
@@ -156,6 +156,7 @@ public class player : MonoBehaviour {
 			SWF.SetActive (true);
 			exit.SetActive (false);
 			exit2.SetActive (true);
+			son1.Play();
 		}
 		//exit
 		if (target.tag == "exit2" && Input.GetKey("e")) {
