@@ -188,7 +188,7 @@ public class JobTests : Play {
 		Named("exit2").SetActive(false);
 		scene.Touch("switch4");
 		Press(KeyCode.E);
-		Assert.Empty(lights.Where(l => Named(l).activeSelf));
+		Assert.DoesNotContain(lights, l => Named(l).activeSelf);
 		Assert.True(Named("SWF").activeSelf);
 		Assert.False(Named("exit").activeSelf);
 		Assert.True(Named("exit2").activeSelf);

@@ -104,11 +104,11 @@ namespace UnityEngine {
 
 		// Sent to the scripts on both objects, enabled or not, while the contact lasts.
 		static void Trigger (Contact contact, string message) {
-			foreach (var side in new[] { (contact.a, contact.b), (contact.b, contact.a) }) {
-				foreach (MonoBehaviour script in side.Item1.gameObject.components.OfType<MonoBehaviour>().ToList()) {
+			foreach ((Collider2D self, Collider2D other) in new[] { (contact.a, contact.b), (contact.b, contact.a) }) {
+				foreach (MonoBehaviour script in self.gameObject.components.OfType<MonoBehaviour>().ToList()) {
 					if (!contact.Live)
 						return;
-					Send(script, message, side.Item2);
+					Send(script, message, other);
 				}
 			}
 		}
