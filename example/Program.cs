@@ -19,7 +19,6 @@ public static class Program {
 			Console.Error.WriteLine("usage: SCRIPT [SCRIPT...] [FIELD=x,y,z]; then one line a frame: keys held, touch TAG, leave TAG, wait SECONDS");
 			return 2;
 		}
-		List<(string key, string value)> before = State(scene);
 		int levels = 0, frame = 0;
 		string line;
 		while ((line = Console.ReadLine()) != null) {
@@ -52,8 +51,8 @@ public static class Program {
 				else
 					scene.Leave(tag);
 			}
-			// An object made for a contact is new to the scene, not a change.
-			before = State(scene);
+			// Taken after the contacts: an object made for one is new to the scene, not a change.
+			List<(string key, string value)> before = State(scene);
 			for (int f = 0; f < frames; f++, frame++)
 				Engine.Frame(keys);
 			List<(string key, string value)> after = State(scene);
@@ -61,7 +60,6 @@ public static class Program {
 			for (; levels < Application.levelsAsked.Count; levels++)
 				changes.Add((Application.levelsAsked[levels].additive ? "additive level " : "level ") + Application.levelsAsked[levels].level);
 			Console.WriteLine("frame " + frame + ": " + (changes.Count == 0 ? "nothing new" : string.Join(", ", changes)));
-			before = after;
 		}
 		return 0;
 	}
