@@ -72,17 +72,13 @@ namespace UnityEngine {
 			}
 			if (Time.timeScale > 0)
 				Step();
-			foreach (MonoBehaviour script in Scripts())
-				if (Runs(script))
-					Send(script, "Update");
+			Broadcast("Update");
 			Resume();
 			Sweep();
 		}
 
 		static void Step () {
-			foreach (MonoBehaviour script in Scripts())
-				if (Runs(script))
-					Send(script, "FixedUpdate");
+			Broadcast("FixedUpdate");
 			foreach (GameObject o in objects.Where(Active)) {
 				Rigidbody2D body = o.GetComponent<Rigidbody2D>();
 				if (body != null)
@@ -157,9 +153,16 @@ namespace UnityEngine {
 				} else {
 					((Component) obj).gameObject.components.Remove((Component) obj);
 				}
-				routines.RemoveAll(r => r.owner.destroyed);
 			}
+			routines.RemoveAll(r => r.owner.destroyed);
 			doomed.Clear();
+		}
+
+		// To every enabled script on an active object, checked at its turn.
+		static void Broadcast (string name) {
+			foreach (MonoBehaviour script in Scripts())
+				if (Runs(script))
+					Send(script, name);
 		}
 
 		static List<MonoBehaviour> Scripts () {
