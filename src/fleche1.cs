@@ -3,6 +3,8 @@ using UnityEngine;
 public class fleche1 : MonoBehaviour {
 	
 	public GameObject fleche;
+	// The steps' keys, which the triggers read.
+	readonly StepKeys keys = new StepKeys(KeyCode.DownArrow, KeyCode.UpArrow, KeyCode.S, KeyCode.W);
 	
 	// Use this for initialization
 	void Start () {
@@ -14,13 +16,18 @@ public class fleche1 : MonoBehaviour {
 		if(Input.GetKey(KeyCode.R)){
 			Application.LoadLevel(53);
 		}
+		keys.Take();
+	}
+
+	void FixedUpdate () {
+		keys.Step();
 	}
 	
 
 	void OnTriggerStay2D(Collider2D target)
 	{
 		if(target.tag=="pos1"){
-			if(Input.GetKeyUp(KeyCode.DownArrow)){
+			if(keys.GetKeyUp(KeyCode.DownArrow)){
 				fleche.transform.position= new Vector3(-2.0f,-0.4021373f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -28,7 +35,7 @@ public class fleche1 : MonoBehaviour {
 			}
 		}
 		if(target.tag=="pos2"){
-			if(Input.GetKeyUp(KeyCode.DownArrow)){
+			if(keys.GetKeyUp(KeyCode.DownArrow)){
 				fleche.transform.position= new Vector3(-2.0f,-0.6234952f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -36,7 +43,7 @@ public class fleche1 : MonoBehaviour {
 			}
 		}
 		if(target.tag=="pos3"){
-			if(Input.GetKeyDown(KeyCode.DownArrow)){
+			if(keys.GetKeyDown(KeyCode.DownArrow)){
 				fleche.transform.position= new Vector3(-2.0f,-0.8448546f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -49,7 +56,7 @@ public class fleche1 : MonoBehaviour {
 		
 		
 		if(target.tag=="pos3"){
-			if(Input.GetKeyDown(KeyCode.UpArrow)){
+			if(keys.GetKeyDown(KeyCode.UpArrow)){
 				fleche.transform.position= new Vector3(-2.0f,-0.4021373f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -57,7 +64,7 @@ public class fleche1 : MonoBehaviour {
 			}
 		}
 		if(target.tag=="pos2"){
-			if(Input.GetKeyDown(KeyCode.UpArrow)){
+			if(keys.GetKeyDown(KeyCode.UpArrow)){
 				fleche.transform.position= new Vector3(-2.0f,-0.1731537f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -65,7 +72,7 @@ public class fleche1 : MonoBehaviour {
 			}
 		}
 		if(target.tag=="pos4"){
-			if(Input.GetKeyDown(KeyCode.UpArrow)){
+			if(keys.GetKeyDown(KeyCode.UpArrow)){
 				fleche.transform.position= new Vector3(-2.0f,-0.6234952f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -79,7 +86,7 @@ public class fleche1 : MonoBehaviour {
 		
 		
 		if(target.tag=="pos1"){
-			if(Input.GetKeyDown(KeyCode.S)){
+			if(keys.GetKeyDown(KeyCode.S)){
 				fleche.transform.position= new Vector3(-2.0f,-0.4021373f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -87,7 +94,7 @@ public class fleche1 : MonoBehaviour {
 			}
 		}
 		if(target.tag=="pos2"){
-			if(Input.GetKeyDown(KeyCode.S)){
+			if(keys.GetKeyDown(KeyCode.S)){
 				fleche.transform.position= new Vector3(-2.0f,-0.6234952f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -95,7 +102,7 @@ public class fleche1 : MonoBehaviour {
 			}
 		}
 		if(target.tag=="pos3"){
-			if(Input.GetKeyDown(KeyCode.S)){
+			if(keys.GetKeyDown(KeyCode.S)){
 				fleche.transform.position= new Vector3(-2.0f,-0.8448546f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -108,7 +115,7 @@ public class fleche1 : MonoBehaviour {
 		
 		
 		if(target.tag=="pos3"){
-			if(Input.GetKeyDown(KeyCode.W)){
+			if(keys.GetKeyDown(KeyCode.W)){
 				fleche.transform.position= new Vector3(-2.0f,-0.4021373f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -116,7 +123,7 @@ public class fleche1 : MonoBehaviour {
 			}
 		}
 		if(target.tag=="pos2"){
-			if(Input.GetKeyDown(KeyCode.W)){
+			if(keys.GetKeyDown(KeyCode.W)){
 				fleche.transform.position= new Vector3(-2.0f,-0.1731537f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){
@@ -124,7 +131,7 @@ public class fleche1 : MonoBehaviour {
 			}
 		}
 		if(target.tag=="pos4"){
-			if(Input.GetKeyDown(KeyCode.W)){
+			if(keys.GetKeyDown(KeyCode.W)){
 				fleche.transform.position= new Vector3(-2.0f,-0.6234952f,0);
 			}
 			if(Input.GetKey(KeyCode.E)){

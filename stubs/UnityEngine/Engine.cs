@@ -42,6 +42,7 @@ namespace UnityEngine {
 			Application.levelsAsked.Clear();
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
+			Time.frameCount = 0;
 			Screen.showCursor = true;
 		}
 
@@ -63,6 +64,7 @@ namespace UnityEngine {
 		public static void Frame (IEnumerable<KeyCode> held) {
 			Input.last = Input.held;
 			Input.held = new HashSet<KeyCode>(held);
+			Time.frameCount++;
 			Time.deltaTime = frameTime * Time.timeScale;
 			foreach (MonoBehaviour script in Scripts()) {
 				if (!script.started && Runs(script)) {

@@ -63,6 +63,8 @@ namespace UnityEngine {
 		public static float timeScale = 1;
 		// Scaled: the frame's length times the time scale.
 		public static float deltaTime { get; internal set; }
+		// Frames run since the world was cleared; the frame loop counts them.
+		public static int frameCount { get; internal set; }
 	}
 
 	public static class Screen {
