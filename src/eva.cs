@@ -221,8 +221,13 @@ public class eva : MonoBehaviour {
 		    anim.SetBool("EVA_UP",false);
 		    anim.SetBool("EVA_DOWN",false);		
 		}
-			
+	}
+	
+	// Presses are read once a frame, here: a frame may run no physics step or several, and none
+	// runs while a memory scene pauses time. Leaving the room ends the pause.
+	void Update () {
 		if(Input.GetKeyDown(KeyCode.Escape)){
+			Time.timeScale=1;
 			Application.LoadLevel(1);
 		}
 			

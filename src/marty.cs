@@ -154,7 +154,8 @@ public class marty : MonoBehaviour {
 			SWF.SetActive(true);
 			exit.SetActive(false);
 			exit2.SetActive(true);
-			son1.Play();
+			if (!son1.isPlaying)
+				son1.Play();
 		}
 		// Unlike the close-ups, this replaces the scene entirely.
 		if (target.tag == "exit2" && Input.GetKey ("e")) { 
@@ -223,10 +224,15 @@ public class marty : MonoBehaviour {
 			this.anim.SetBool("Right", false);
 			this.anim.SetBool("Up", false);
 			this.anim.SetBool("Down", false);}
-		if (Input.GetKeyDown (KeyCode.Escape)) 
+	}
+	// Presses are read once a frame, here: a frame may run no physics step or several, and none
+	// runs while a memory scene pauses time. Leaving the room ends the pause.
+	void Update () {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
+			Time.timeScale = 1;
 			Application.LoadLevel(1);
+		}
 			if (Input.GetKeyDown("p")) 
 			animation.Play("trip_2");
-
 	}
 }

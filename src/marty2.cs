@@ -132,7 +132,13 @@ public class marty2 : MonoBehaviour {
 			this.anim.SetBool("Right", false);
 			this.anim.SetBool("Up", false);
 			this.anim.SetBool("Down", false);}
-		if (Input.GetKeyDown (KeyCode.Escape)) 
+	}
+	// Presses are read once a frame, here: a frame may run no physics step or several, and none
+	// runs while a memory scene pauses time. Leaving the room ends the pause.
+	void Update () {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
+			Time.timeScale = 1;
 			Application.LoadLevel(1);
+		}
 	}
 }

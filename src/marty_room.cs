@@ -81,72 +81,82 @@ public class marty_room : MonoBehaviour {
 			// on the next step.
 			Bag.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			// Turning off the marty component stops its input while the memory scene is open; this
-			// script's movement keeps running.
-			myScript.enabled = false;
+			// Turning off the marty component, where the object carries one, stops its input while
+			// the memory scene is open; this script's movement keeps running.
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(15);
 		}
 		
 		if (target.tag == "bath" && Input.GetKey(KeyCode.E)){
 			Bath.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(16);
 		}
 		
 		if (target.tag == "bed" && Input.GetKey(KeyCode.E)){
 			Bed.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(17);
 		}
 		
 		if (target.tag == "car" && Input.GetKey(KeyCode.E)){
 			Car.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(18);
 		}
 		
 		if (target.tag == "closet" && Input.GetKey(KeyCode.E)){
 			Closet.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(19);
 		}
 		
 		if (target.tag == "drawings" && Input.GetKey(KeyCode.E)){
 			Drawings.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(20);
 		}
 		
 		if (target.tag == "garden" && Input.GetKey(KeyCode.E)){
 			Garden.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(21);
 		}
 		
 		if (target.tag == "mother" && Input.GetKey(KeyCode.E)){
 			Mother.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(22);
 		}
 		
 		if (target.tag == "toilet" && Input.GetKey(KeyCode.E)){
 			Toilet.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(23);
 		}
 		
 		if (target.tag == "tv" && Input.GetKey(KeyCode.E)){
 			TV.SetActive(false);
 			marty myScript = GetComponent<marty>();
-			myScript.enabled = false;
+			if (myScript != null)
+				myScript.enabled = false;
 			Application.LoadLevelAdditive(24);
 		}
 		
@@ -157,7 +167,8 @@ public class marty_room : MonoBehaviour {
 			SW2.SetActive(false);
 			SW3.SetActive(false);
 			SW4.SetActive(false);
-			son3.Play();
+			if (!son3.isPlaying)
+				son3.Play();
 		} 
 		
 		if (target.tag == "switch" && Input.GetKey(KeyCode.E)){
@@ -165,7 +176,8 @@ public class marty_room : MonoBehaviour {
 			SW2.SetActive(true);
 			SW3.SetActive(false);
 			SW4.SetActive(false);
-			son3.Play();
+			if (!son3.isPlaying)
+				son3.Play();
 		} 
 		
 		if (target.tag == "switch2" && Input.GetKey(KeyCode.E)){
@@ -173,7 +185,8 @@ public class marty_room : MonoBehaviour {
 			SW2.SetActive(false);
 			SW3.SetActive(true);
 			SW4.SetActive(false);
-			 son3.Play();
+			 if (!son3.isPlaying)
+				son3.Play();
 		} 
 		
 		if (target.tag == "switch3" && Input.GetKey(KeyCode.E)){
@@ -181,7 +194,8 @@ public class marty_room : MonoBehaviour {
 			SW2.SetActive(false);
 			SW3.SetActive(false);
 			SW4.SetActive(true);
-			son3.Play();
+			if (!son3.isPlaying)
+				son3.Play();
 		} 
 		
 		// The final switch clears the chain, shows SWF and swaps the closed exit for exit2, which
@@ -195,7 +209,8 @@ public class marty_room : MonoBehaviour {
 			exit.SetActive(false);
 			exit2.SetActive(true);
 			// The win sound replaces the background sound at this point.
-			son1.Play();
+			if (!son1.isPlaying)
+				son1.Play();
 			son2.Stop();
 		}
 			
@@ -284,8 +299,10 @@ public class marty_room : MonoBehaviour {
 			anim.SetBool("Down", false);
 		}
 		
-		// GetKeyDown inside FixedUpdate can miss a press, or see it twice, when physics steps and
-		// frames do not line up one to one.
+	}
+	
+	// Presses are read once a frame, here: a frame may run no physics step or several.
+	void Update() {
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.LoadLevel(1);
@@ -294,6 +311,5 @@ public class marty_room : MonoBehaviour {
 		{
 			animation.Play("trip_2");
 		}
-		
 	}
 }

@@ -175,7 +175,8 @@ public class martyend : MonoBehaviour {
 			SWF.SetActive(true);
 			exit.SetActive(false);
 			exit2.SetActive(true);
-			son1.Play();
+			if (!son1.isPlaying)
+				son1.Play();
 		}
 			
 		if (target.tag == "exit2" && Input.GetKey(KeyCode.E))
@@ -258,15 +259,20 @@ public class martyend : MonoBehaviour {
 			anim.SetBool("Down", false);
 		}
 		
+	}
+	
+	// Presses are read once a frame, here: a frame may run no physics step or several, and none
+	// runs while a memory scene pauses time. Leaving the room ends the pause.
+	void Update() {
 		// Escape leads to scene 50 here instead of scene 1.
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
+			Time.timeScale = 1;
 			Application.LoadLevel(50);
 		}
 		if (Input.GetKeyDown(KeyCode.P))
 		{
 			animation.Play("trip_2");
 		}
-		
 	}
 }

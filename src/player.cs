@@ -156,7 +156,8 @@ public class player : MonoBehaviour {
 			SWF.SetActive (true);
 			exit.SetActive (false);
 			exit2.SetActive (true);
-			son1.Play();
+			if (!son1.isPlaying)
+				son1.Play();
 		}
 		//exit
 		if (target.tag == "exit2" && Input.GetKey("e")) {
@@ -238,9 +239,12 @@ public class player : MonoBehaviour {
 			anim.SetBool("J_UP", false);
 			anim.SetBool("J_DOWN", false);
 		}
-		
-		// GetKeyDown inside FixedUpdate can miss presses on frames where no physics step runs.
+	}
+	// Presses are read once a frame, here: a frame may run no physics step or several, and none
+	// runs while a memory scene pauses time. Leaving the room ends the pause.
+	void Update () {
 		if(Input.GetKeyDown(KeyCode.Escape)) {
+			Time.timeScale = 1;
 			Application.LoadLevel(1);
 		}
 		if(Input.GetKeyDown(KeyCode.P)) {

@@ -97,7 +97,9 @@ public class player2 : MonoBehaviour {
 			anim.SetBool("Up", false);
 			anim.SetBool("Down", false);
 		}
-		
+	}
+	// Presses are read once a frame, here: a frame may run no physics step or several.
+	void Update () {
 		// P both loads scene 1 and starts trip_2; the load replaces the scene, so the animation
 		// has no lasting effect.
 		if(Input.GetKeyDown(KeyCode.P)) {

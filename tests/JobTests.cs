@@ -120,31 +120,38 @@ public class JobTests : Play {
 	}
 
 	[Theory]
-	[InlineData("marty", "bag", "Bag", 15)]
-	[InlineData("martyend", "garden", "Garden", 21)]
-	[InlineData("marty2", "closet", "Closet", 30)]
-	[InlineData("player", "tv", "TV", 13)]
-	[InlineData("eva", "mother", "Mother", 39)]
-	[InlineData("eva2", "toilet", "Toilet", 40)]
-	public void MemoryObjectsHideThemselvesPauseAndOpenTheirScene (string script, string tag, string field, int level) {
+	[InlineData("marty", "bag", "Bag", 15, 1)]
+	[InlineData("martyend", "garden", "Garden", 21, 50)]
+	[InlineData("marty2", "closet", "Closet", 30, 1)]
+	[InlineData("player", "tv", "TV", 13, 1)]
+	[InlineData("eva", "mother", "Mother", 39, 1)]
+	[InlineData("eva2", "toilet", "Toilet", 40, 1)]
+	public void MemoryObjectsHideThemselvesPauseAndOpenTheirScene (string script, string tag, string field, int level, int escape) {
 		Build(script);
 		scene.Touch(tag);
 		Frame(KeyCode.E);
 		Assert.False(Named(field).activeSelf);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(new[] { (level, true) }, Levels);
+		// Escape leaves the paused room, and the pause ends with it.
+		Press(KeyCode.Escape);
+		Assert.Equal((escape, false), Levels.Last());
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Theory]
 	[InlineData("marty_room marty", "bed", "Bed", 17)]
 	[InlineData("player_lab player", "car", "Car", 7)]
+	[InlineData("player_lab", "bag", "Bag", 4)]
 	public void RoomMemoriesDisableTheScriptBesideInsteadOfPausing (string scripts, string tag, string field, int level) {
 		Build(scripts);
 		scene.Touch(tag);
 		// Hiding the object ends the contact: holding E opens the scene once.
 		Frames(3, KeyCode.E);
 		Assert.False(Named(field).activeSelf);
-		Assert.False(((MonoBehaviour) scene.main.GetComponent(scripts.Split(' ')[1])).enabled);
+		// Without a script beside, the scene opens all the same.
+		if (scripts.Contains(' '))
+			Assert.False(((MonoBehaviour) scene.main.GetComponent(scripts.Split(' ')[1])).enabled);
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(new[] { (level, true) }, Levels);
 	}

@@ -30,24 +30,37 @@ namespace UnityEngine {
 	}
 
 	public sealed class AudioClip : Object {
+		// In seconds.
+		internal float length;
 	}
 
 	public sealed class AudioSource : Behaviour {
 		public AudioClip clip;
-		public bool isPlaying { get; private set; }
 		// How many times the clip was started, for the host to read.
 		public int plays { get; private set; }
+		bool started;
+		float ends;
 
-		// With no clip it plays nothing.
+		// Until the clip's end in real time, which a time scale of 0 does not stop.
+		public bool isPlaying {
+			get { return started && Now() < ends - 0.0001f; }
+		}
+
+		static float Now () {
+			return Time.frameCount * Engine.frameTime;
+		}
+
+		// With no clip it plays nothing; started again, it plays from the start.
 		public void Play () {
 			if (clip == null)
 				return;
-			isPlaying = true;
+			started = true;
+			ends = Now() + clip.length;
 			plays++;
 		}
 
 		public void Stop () {
-			isPlaying = false;
+			started = false;
 		}
 	}
 
@@ -69,7 +82,9 @@ namespace UnityEngine {
 			string file = Directory.GetFiles(folder, Path.GetFileName(full) + ".*").FirstOrDefault();
 			if (file == null)
 				return null;
-			return new AudioClip { name = Path.GetFileName(path) };
+			// A plain WAV file: the bytes a second at 28, the sound's size at 40.
+			byte[] wav = File.ReadAllBytes(file);
+			return new AudioClip { name = Path.GetFileName(path), length = BitConverter.ToInt32(wav, 40) / (float) BitConverter.ToInt32(wav, 28) };
 		}
 	}
 
