@@ -38,8 +38,7 @@ public class marty : MonoBehaviour {
 		// The audio source is created at runtime, so the prefab needs none. The clip is read from
 		// a Resources folder by name, and if nothing matches, the clip stays null.
 		son1 = (AudioSource)gameObject.AddComponent("AudioSource");
-		AudioClip audioClip1 = (AudioClip)Resources.Load("Breeder Win");
-		son1.clip = audioClip1;
+		son1.clip = (AudioClip)Resources.Load("Breeder Win");
 
 
 	}

@@ -44,14 +44,11 @@ public class marty_room : MonoBehaviour {
 		son1 = gameObject.AddComponent<AudioSource>();
         // Resources.Load returns null if the clip name does not match a file under a Resources
         // folder; the source then plays nothing.
-        AudioClip test = (AudioClip)Resources.Load("Breeder Win 4");
-        son1.clip = test;
+		son1.clip = (AudioClip)Resources.Load("Breeder Win 4");
 		son2 = gameObject.AddComponent<AudioSource>();
-        AudioClip test2 = (AudioClip)Resources.Load("Breeder Deep");
-        son2.clip = test2;
+		son2.clip = (AudioClip)Resources.Load("Breeder Deep");
 		son3 = gameObject.AddComponent<AudioSource>();
-        AudioClip test3 = (AudioClip)Resources.Load("Breeder Clic 2");
-        son3.clip = test3;
+		son3.clip = (AudioClip)Resources.Load("Breeder Clic 2");
 		// son2 loops nothing by itself here; it is the room's background sound and is stopped only
 		// when the last switch is used.
 		son2.Play();

@@ -39,8 +39,7 @@ public class martyend : MonoBehaviour {
 		anim = GetComponent<Animator>();
 		// The added source replaces any son1 set in the Inspector.
 		son1 = gameObject.AddComponent<AudioSource>();
-        AudioClip test = (AudioClip)Resources.Load("Breeder Win");
-        son1.clip = test;
+		son1.clip = (AudioClip)Resources.Load("Breeder Win");
 	}
 	
 		

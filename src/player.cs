@@ -36,8 +36,7 @@ public class player : MonoBehaviour {
 		anim = GetComponent<Animator>();
 		// The win clip, played by the last switch.
 		son1 = (AudioSource)gameObject.AddComponent("AudioSource");
-		AudioClip new_son1 = (AudioClip)Resources.Load("Breeder Win 5");
-		son1.clip = new_son1;
+		son1.clip = (AudioClip)Resources.Load("Breeder Win 5");
 		
 	}
 	/// <summary>

@@ -40,8 +40,7 @@ public class player_lab : MonoBehaviour {
 		Screen.showCursor = false;
 		anim = GetComponent<Animator>();
 		son1 = (AudioSource)gameObject.AddComponent("AudioSource");
-		AudioClip new_son1 = (AudioClip)Resources.Load("Breeder Door");
-		son1.clip = new_son1;
+		son1.clip = (AudioClip)Resources.Load("Breeder Door");
 	
 	}
 	void OnTriggerEnter2D(Collider2D target) {
