@@ -77,83 +77,83 @@ public class marty_room : MonoBehaviour {
 			// Hiding the object first removes its trigger, so the scene below is not loaded again
 			// on the next step.
 			Bag.SetActive(false);
-			marty myScript = GetComponent<marty>();
+			marty martyScript = GetComponent<marty>();
 			// Turning off the marty component, where the object carries one, stops its input while
 			// the memory scene is open; this script's movement keeps running.
-			if (myScript != null)
-				myScript.enabled = false;
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(15);
 		}
 		
 		if (target.tag == "bath" && Input.GetKey(KeyCode.E)){
 			Bath.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(16);
 		}
 		
 		if (target.tag == "bed" && Input.GetKey(KeyCode.E)){
 			Bed.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(17);
 		}
 		
 		if (target.tag == "car" && Input.GetKey(KeyCode.E)){
 			Car.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(18);
 		}
 		
 		if (target.tag == "closet" && Input.GetKey(KeyCode.E)){
 			Closet.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(19);
 		}
 		
 		if (target.tag == "drawings" && Input.GetKey(KeyCode.E)){
 			Drawings.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(20);
 		}
 		
 		if (target.tag == "garden" && Input.GetKey(KeyCode.E)){
 			Garden.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(21);
 		}
 		
 		if (target.tag == "mother" && Input.GetKey(KeyCode.E)){
 			Mother.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(22);
 		}
 		
 		if (target.tag == "toilet" && Input.GetKey(KeyCode.E)){
 			Toilet.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(23);
 		}
 		
 		if (target.tag == "tv" && Input.GetKey(KeyCode.E)){
 			TV.SetActive(false);
-			marty myScript = GetComponent<marty>();
-			if (myScript != null)
-				myScript.enabled = false;
+			marty martyScript = GetComponent<marty>();
+			if (martyScript != null)
+				martyScript.enabled = false;
 			Application.LoadLevelAdditive(24);
 		}
 		

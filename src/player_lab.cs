@@ -62,9 +62,9 @@ public class player_lab : MonoBehaviour {
 			Bag.SetActive (false);
 			// Instead of pausing time, these branches disable a player component on the same
 			// object, where it carries one.
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			// Time keeps running here, so this controller's own movement still runs while the
 			// memory scene is shown.
 			Application.LoadLevelAdditive(4);
@@ -72,73 +72,73 @@ public class player_lab : MonoBehaviour {
 		//bath
 		if (target.tag == "bath" && Input.GetKey("e")) {
 			Bath.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(5);
 		}
 		//bed
 		if (target.tag == "bed" && Input.GetKey("e")) {
 			Bed.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(6);
 		}
 		//car
 		if (target.tag == "car" && Input.GetKey("e")) {
 			Car.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(7);
 		}
 		//closet
 		if (target.tag == "closet" && Input.GetKey("e")) {
 			Closet.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(8);
 		}
 		//drawings
 		if (target.tag == "drawings" && Input.GetKey("e")) {
 			Drawings.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(9);
 		}
 		//garden
 		if (target.tag == "garden" && Input.GetKey("e")) {
 			Garden.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(10);
 		}
 		//mother
 		if (target.tag == "mother" && Input.GetKey("e")) {
 			Mother.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(11);
 		}
 		//toilet
 		if (target.tag == "toilet" && Input.GetKey("e")) {
 			Toilet.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(12);
 		}
 		//tv
 		if (target.tag == "tv" && Input.GetKey("e")) {
 			TV.SetActive (false);
-			player player3 = GetComponent<player>();
-			if (player3 != null)
-				player3.enabled = false;
+			player playerScript = GetComponent<player>();
+			if (playerScript != null)
+				playerScript.enabled = false;
 			Application.LoadLevelAdditive(13);
 		}
 		//switch(1)
