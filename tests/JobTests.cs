@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, through the scripts as the start joins them.
+/// One test a job that the scripts offer, through the scripts as the start joins them.
 /// </summary>
 public class JobTests : Play {
 
